@@ -55,6 +55,10 @@ namespace VGDrinks
         {
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append(base.GetInspectString());
+            if (stringBuilder.Length > 0)
+            {
+                stringBuilder.AppendLine();
+            }
             // For example, 150 of 600 ticks shows 25.00%.
             stringBuilder.AppendLine($"Progress: ({(((float)fermentTicks / (float)TargetTicks) * 100.0f).ToString("#0.00")}%)");
             return stringBuilder.ToString();
