@@ -24,9 +24,9 @@ namespace VGDrinks
             Scribe_Values.LookValue(ref fermentTicks, "fermentTicks");
         }
 
-        public override void SpawnSetup(Map currentGame)
+        public override void SpawnSetup(Map map)
         {
-            base.SpawnSetup(currentGame);
+            base.SpawnSetup(map);
             alcoholBarrelComp = this.GetComp<CompAlcoholBarrel>();
         }
 
