@@ -60,7 +60,7 @@ namespace VGDrinks
                 stringBuilder.AppendLine();
             }
             // For example, 150 of 600 ticks shows 25.00%.
-            stringBuilder.AppendLine($"Progress: ({(((float)fermentTicks / (float)TargetTicks) * 100.0f).ToString("#0.00")}%)");
+            stringBuilder.AppendLine($"Progress: ({(((float)fermentTicks / TargetTicks) * 100.0f).ToString("#0.00")}%)");
             return stringBuilder.ToString();
         }
     }
